@@ -203,8 +203,8 @@ namespace BusMapProject.BUS.GUI.PCWebPackage
                     });
                 } //end function
 
-                window.onload = init();
-                window.onunload = GUnload();
+                window.onload = initialize;
+                window.onunload = GUnload;
             ");
             }
             else if(strToolBox == "default")
