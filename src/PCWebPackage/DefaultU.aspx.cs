@@ -121,7 +121,7 @@ namespace BusMapProject.BUS.GUI.PCWebPackage
                         mapCordinates.push(new GLatLng(vertexLat, vertexLng));
                     }
                     //Tính circle radius
-                    _circleradius = (mapCordinates[0].lat() - lat) * (mapCordinates[0].lat() - lat) + (mapCordinates[0].lng() - lng) * (mapCordinates[0].lng() - lng);
+                    _circleradius = (mapCordinates[points / 4].lat() - lat) * (mapCordinates[points / 4].lat() - lat) + (mapCordinates[points / 4].lng() - lng) * (mapCordinates[points / 4].lng() - lng);
 
                     map.clearOverlays(circle);
                     var circle = new GPolygon(mapCordinates, '#6671FA', 1, 1, '#B5C8EF', 0.5);
@@ -149,12 +149,10 @@ namespace BusMapProject.BUS.GUI.PCWebPackage
             builder.Append("for (var i = 0; i <" + _Point.Count() + "; i++) {");
 
             // Both sides compare squared degree distances (no square root): a stop is shown when
-            // dLat² + dLng² is below the circle's squared radius. The radius is measured along
-            // longitude only, so with cos(lat) about 0.79 at 37.4° the east–west reach is about
-            // 1.26 times the north–south reach. A stop can be inside the drawn ellipse yet not
-            // shown.
+            // dLat² + (dLng·cos(lat))² is below the circle's squared radius, measured north–south.
+            // drawCircle stretches longitude by 1/cos(lat), so this is the drawn ellipse.
             builder.Append(@"
-                        var checkCordinate = (pointX[i] - lat) * (pointX[i] - lat) + (pointY[i] - lon) * (pointY[i] - lon);
+                        var checkCordinate = (pointX[i] - lat) * (pointX[i] - lat) + (pointY[i] - lon) * (pointY[i] - lon) * Math.cos(lat * d2r) * Math.cos(lat * d2r);
                         if (checkCordinate < circleradius) {
                             var newlatlng = new GLatLng(pointX[i], pointY[i]);
                             var marker = new GMarker(newlatlng)

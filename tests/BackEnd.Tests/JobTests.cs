@@ -1,4 +1,6 @@
 using System.Net;
+using System.Text.RegularExpressions;
+using Jint;
 
 namespace BackEnd.Tests;
 
@@ -40,6 +42,26 @@ public class JobTests : IClassFixture<Site>
             + "pointX[8]='37.44474';pointY[8]='-122.12591';for (var i = 0; i <9; i++) {", visitor.Page);
         Assert.Contains("window.onload = initialize;", visitor.Page);
         Assert.DoesNotContain(DefaultScript, visitor.Page);
+    }
+
+    [Fact]
+    public async Task LookupClickMarksTheFirstStopOnlyInsideTheDrawnCircle()
+    {
+        var visitor = await InLookupMode();
+        var script = Regex.Match(visitor.Page, "<script>(.*?)</script>", RegexOptions.Singleline).Groups[1].Value;
+        await visitor.Get("/stubs/gmaps.js");
+        var browser = new Engine().Execute("var window = {};").Execute(visitor.Page).Execute(script).Execute(@"
+            var marked;
+            var map = { clearOverlays: function () { }, addOverlay: function (o) { if (o instanceof GMarker) marked.push(o.latlng.lat()); } };
+            function firstStopMarkedAfterClickAt(lat, lng) {
+                marked = [];
+                drawCircle(1, points, lat, lng, map);
+                showMarkerWithinCircle(_offset, lat, lng, map, _circleradius);
+                return marked.indexOf(37.44624) >= 0;
+            }");
+        // A one-mile circle there reaches 0.0145 degrees north and south, 0.0182 east and west; the stop is 0.016 away.
+        Assert.False(browser.Evaluate("firstStopMarkedAfterClickAt(37.43024, -122.11544)").AsBoolean());
+        Assert.True(browser.Evaluate("firstStopMarkedAfterClickAt(37.44624, -122.09944)").AsBoolean());
     }
 
     [Fact]
